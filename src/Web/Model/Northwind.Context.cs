@@ -1,7 +1,7 @@
 namespace DomainServicesMasterDetailsMVVM.Web {
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     
     public class northwndEntities : ObjectContext {
