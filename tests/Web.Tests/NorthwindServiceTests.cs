@@ -3,6 +3,10 @@ using System.Data.Entity.Core;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Xml.Linq;
+using DomainServicesMasterDetailsMVVM.Host;
 using DomainServicesMasterDetailsMVVM.Web;
 using Xunit;
 
@@ -97,6 +101,39 @@ namespace Web.Tests
                 Assert.Throws<UpdateException>(() => context.SaveChanges());
             }
             Assert.Equal(3, new NorthwindService().GetOrder_Details().Count());
+        }
+
+        [Fact]
+        public void HostServesTheQueriesOfClientAccessServicesAsXml()
+        {
+            new Thread(() => Program.Main(new[] { "http://127.0.0.1:8089/" })) { IsBackground = true }.Start();
+            string services = "http://127.0.0.1:8089/Services/DomainServicesMasterDetailsMVVM-Web-";
+            XNamespace ns = "http://schemas.datacontract.org/2004/07/DomainServicesMasterDetailsMVVM.Web";
+
+            var orders = XDocument.Parse(Get(services + "NorthwindService.svc/GetOrders")).Root.Elements(ns + "Order").ToList();
+
+            Assert.Equal(new[] { 10248, 10249 }, orders.Select(o => (int)o.Element(ns + "OrderID")));
+            Assert.Equal(new[] { 11, 42 }, orders[0].Element(ns + "Order_Details").Elements().Select(l => (int)l.Element(ns + "ProductID")).OrderBy(p => p));
+            foreach (string unknown in new[] { "northwndEntities.svc/get_Orders", "NorthwindService.svc/GetOrder", "NorthwindService.svc/ToString" })
+            {
+                var refused = Assert.Throws<WebException>(() => Get(services + unknown));
+                Assert.Equal(HttpStatusCode.NotFound, ((HttpWebResponse)refused.Response).StatusCode);
+            }
+        }
+
+        private static string Get(string url)
+        {
+            for (int tries = 1; ; tries++)
+            {
+                try
+                {
+                    return new WebClient().DownloadString(url);
+                }
+                catch (WebException e) when (e.Response == null && tries < 50)
+                {
+                    Thread.Sleep(100);
+                }
+            }
         }
     }
 }
