@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -30,7 +31,15 @@ namespace DomainServicesMasterDetailsMVVM.Host
                 }
                 catch (Exception e)
                 {
-                    context.Response.StatusCode = 500;
+                    try
+                    {
+                        context.Response.StatusCode = 500;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The answer has started to go out and can no longer change: drop the connection.
+                        context.Response.Abort();
+                    }
                     Console.WriteLine(e);
                 }
                 context.Response.Close();
@@ -55,7 +64,10 @@ namespace DomainServicesMasterDetailsMVVM.Host
             Array result = Array.CreateInstance(query.ReturnType.GetGenericArguments()[0], items.Length);
             items.CopyTo(result, 0);
             response.ContentType = "application/xml";
-            new DataContractSerializer(result.GetType()).WriteObject(response.OutputStream, result);
+            // Serialized whole before any of it is sent, so that a failure on the way still answers 500.
+            var body = new MemoryStream();
+            new DataContractSerializer(result.GetType()).WriteObject(body, result);
+            body.WriteTo(response.OutputStream);
         }
     }
 }

@@ -114,6 +114,17 @@ namespace Web.Tests
 
             Assert.Equal(new[] { 10248, 10249 }, orders.Select(o => (int)o.Element(ns + "OrderID")));
             Assert.Equal(new[] { 11, 42 }, orders[0].Element(ns + "Order_Details").Elements().Select(l => (int)l.Element(ns + "ProductID")).OrderBy(p => p));
+
+            // A line that can't be read fails the answer after the first order is serialized: 500, and the host goes on.
+            using (var connection = new SQLiteConnection("data source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "northwnd.db")))
+            {
+                connection.Open();
+                new SQLiteCommand("UPDATE \"Order Details\" SET Quantity = 'nine' WHERE OrderID = 10249", connection).ExecuteNonQuery();
+            }
+            var request = (HttpWebRequest)WebRequest.Create(services + "NorthwindService.svc/GetOrders");
+            request.ReadWriteTimeout = 10000;
+            var failed = Assert.Throws<WebException>(() => new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd());
+            Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)failed.Response).StatusCode);
             foreach (string unknown in new[] { "northwndEntities.svc/get_Orders", "NorthwindService.svc/GetOrder", "NorthwindService.svc/ToString" })
             {
                 var refused = Assert.Throws<WebException>(() => Get(services + unknown));
